@@ -377,12 +377,12 @@ namespace faq
                     b_status=cB_todo_status.Text;
                 }
 
-            string abfrage1 = "select name from dbo.syscolumns where id=(select id from sysobjects where type='u' and name='faq')";
+            string abfrage1 = "select name from dbo.syscolumns where id=(select id from sysobjects where type='u' and name='faq_setup')";
             //--------------------------- Eigenen SQL-Adapter aufrufen (ASK_SQL)---------------------------------------
             _ask_sql = new _ASK_SQL("0", abfrage1);
             string[,] d_header = _ask_sql.ASK_SQL_result();
             //--------------------------- Schleife f. Datenerfassung
-            string abfrage = "SELECT * FROM [faq] WHERE Prog LIKE '" + sql_text(b_prg) + "' AND Status LIKE '" + sql_text(b_status) + "' ORDER BY id DESC";
+            string abfrage = "SELECT * FROM [faq_setup] WHERE Prog LIKE '" + sql_text(b_prg) + "' AND Status LIKE '" + sql_text(b_status) + "' ORDER BY id DESC";
             _ask_sql = new _ASK_SQL("0", abfrage);
             GetTable(_ask_sql.ASK_SQL_Sqlrows1(), _ask_sql.ASK_SQL_Sqlcolums1(), d_header, _ask_sql.ASK_SQL_result());
             //---------------------------

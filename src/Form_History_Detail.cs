@@ -229,12 +229,11 @@ namespace faq
             ofd.Filter = "Alles Zeigen |*.*";
             ofd.Title = "Select a File";
             ofd.ReadOnlyChecked = true;
-            // This runs before the dialog is shown, so the text box receives the file name from
-            // before the user chooses.
-            tB_FilePath.Text = ofd.FileName;
 
             if (ofd.ShowDialog() == DialogResult.OK)
             {
+                // The chosen file goes into the path box, from where "Datei Upload" sends it.
+                tB_FilePath.Text = ofd.FileName;
                 // Guards against an empty name, since a bare folder path cannot be a copy target.
                 if (ofd.FileName.ToString() != "" && ofd.SafeFileName.ToString() != "")
                 {
