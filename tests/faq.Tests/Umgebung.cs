@@ -213,7 +213,7 @@ namespace faq.Tests
                 }
                 else if (f.GetType().Name == "DialogForm")
                 {
-                    Alle(f).OfType<ComboBox>().First().Text = Datei;
+                    foreach (var box in Alle(f).OfType<ComboBox>()) box.Text = Datei;
                     Knopf(f, "Open").PerformClick();
                 }
             }
