@@ -319,6 +319,7 @@ namespace SqlServerStub
         {
             try
             {
+                Console.WriteLine(sql);
                 var cmd = db.CreateCommand();
                 cmd.CommandText = Rewrite(sql);
                 foreach (var p in parameters) cmd.Parameters.Add(p);
