@@ -73,6 +73,14 @@ namespace faq.Tests
         }
 
         [Fact]
+        public void Adapter_antwortet_bei_fehlerhafter_Abfrage_leer()
+        {
+            var ask = new _ASK_SQL("0", "SELECT [gibtsnicht] FROM [faq]");
+            Assert.Equal(new[] { "0", "0" }, new[] { ask.ASK_SQL_Sqlrows1(), ask.ASK_SQL_Sqlcolums1() });
+            Assert.Empty(ask.ASK_SQL_result());
+        }
+
+        [Fact]
         public void Heim_ohne_Server_meldet_2()
         {
             var heim = new _heim("Kunde", "Key", "faq", "20110918", 99, "-");
