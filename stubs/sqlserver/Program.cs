@@ -120,11 +120,10 @@ namespace SqlServerStub
                         Send(stream, reply.ToArray());
                     }
                 }
-                catch (Exception ex) when (!(ex is IOException))
+                catch (Exception ex)
                 {
-                    Console.WriteLine("connection closed: " + ex.Message);
+                    if (!(ex is IOException)) Console.WriteLine("connection closed: " + ex.Message);
                 }
-                catch (IOException) { }
             }
         }
 

@@ -103,28 +103,30 @@ namespace faq.Tests
     {
         public static int Run(string sql, params object[] werte)
         {
-            using (var cn = new SqlConnection(new _setup().Setup_SQL_Connection()))
-            {
-                cn.Open();
-                var cmd = new SqlCommand(sql, cn);
-                for (int i = 0; i < werte.Length; i += 2) cmd.Parameters.AddWithValue((string)werte[i], werte[i + 1]);
+            using (var cmd = Befehl(sql, werte))
                 return cmd.ExecuteNonQuery();
-            }
         }
 
         public static List<string[]> Query(string sql, params object[] werte)
         {
             var rows = new List<string[]>();
-            using (var cn = new SqlConnection(new _setup().Setup_SQL_Connection()))
-            {
-                cn.Open();
-                var cmd = new SqlCommand(sql, cn);
-                for (int i = 0; i < werte.Length; i += 2) cmd.Parameters.AddWithValue((string)werte[i], werte[i + 1]);
-                using (var r = cmd.ExecuteReader())
-                    while (r.Read())
-                        rows.Add(Enumerable.Range(0, r.FieldCount).Select(n => r.GetValue(n).ToString()).ToArray());
-            }
+            using (var cmd = Befehl(sql, werte))
+            using (var r = cmd.ExecuteReader())
+                while (r.Read())
+                    rows.Add(Enumerable.Range(0, r.FieldCount).Select(n => r.GetValue(n).ToString()).ToArray());
             return rows;
+        }
+
+        // A command on an open connection, with its parameters given as name, value, ...; the
+        // connection closes with the command's reader or after the statement (pooling keeps it).
+        static SqlCommand Befehl(string sql, object[] werte)
+        {
+            var cn = new SqlConnection(new _setup().Setup_SQL_Connection());
+            cn.Open();
+            var cmd = new SqlCommand(sql, cn);
+            cmd.Disposed += (s, e) => cn.Dispose();
+            for (int i = 0; i < werte.Length; i += 2) cmd.Parameters.AddWithValue((string)werte[i], werte[i + 1]);
+            return cmd;
         }
 
         public static void Faq(string Typ, string Hersteller, string Problem, string Dateien = "faq")
@@ -178,12 +180,22 @@ namespace faq.Tests
         /// </summary>
         public static void Call(object o, string handler, EventArgs e = null)
         {
+            Beantwortet(() => o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, e ?? EventArgs.Empty }));
+        }
+
+        public static void Show(Form form)
+        {
+            Beantwortet(form.Show);
+        }
+
+        static void Beantwortet(Action action)
+        {
             var timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, a) => Antworten();
             timer.Start();
             try
             {
-                o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, e ?? EventArgs.Empty });
+                action();
             }
             finally
             {
@@ -191,15 +203,6 @@ namespace faq.Tests
                 timer.Dispose();
             }
             Application.DoEvents();
-        }
-
-        public static void Show(Form form)
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, a) => Antworten();
-            timer.Start();
-            try { form.Show(); Application.DoEvents(); }
-            finally { timer.Stop(); timer.Dispose(); }
         }
 
         static void Antworten()
