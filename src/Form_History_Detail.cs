@@ -59,7 +59,7 @@ namespace faq
             // designer value "0".
             try
             {
-                string[] files = Directory.GetFiles(anhang_path + ID.ToString() + "\\", "*.*");
+                string[] files = Directory.GetFiles(anhang_path + ID.ToString(), "*.*");
                 int count = files.Count();
                 l_anhang.Text = count.ToString();
             }
@@ -440,7 +440,7 @@ namespace faq
 
                     // The attachment count is refreshed first, because files may have been copied
                     // in since the form opened.
-                    string[] files = Directory.GetFiles(anhang_path+ID.ToString() + "\\", "*.*");
+                    string[] files = Directory.GetFiles(anhang_path+ID.ToString(), "*.*");
                     int count = files.Count();
                     l_anhang.Text = count.ToString();
 

@@ -128,8 +128,14 @@ namespace faq.Tests
             Ui.Call(detail, "b_FileUploadSelect_Click");
             Assert.Equal(Ui.Datei, Ui.Get<TextBox>(detail, "tB_FilePath").Text);
             Assert.Equal("Inhalt", File.ReadAllText(Path.Combine(ordner, "bericht.txt")));
-            // l_anhang counts the folder's files through a path ending in "\", which Mono's
-            // Directory.GetFiles does not map even with MONO_IOMAP (see README): it stays "0" here.
+            // "Dateien im Anhang" counts the folder's files when the entry is opened again, and on "Speichern".
+            detail.Close();
+            detail = Oeffnen(form, "Mit Datei");
+            Assert.Equal("1", Ui.Get<Label>(detail, "l_anhang").Text);
+            File.WriteAllText(Ui.Datei = Path.Combine(Umgebung.Temp, "zweite.txt"), "Zwei");
+            Ui.Call(detail, "b_FileUploadSelect_Click");
+            Ui.Call(detail, "b_speichern_Click");
+            Assert.Equal("2", Ui.Get<Label>(detail, "l_anhang").Text);
 
             string explorer = Umgebung.Recorder("explorer.exe");
             Ui.Call(detail, "b_zeige_dateien_Click");
@@ -153,7 +159,7 @@ namespace faq.Tests
                 Umgebung.Stop(server);
             }
             Assert.Equal(new[] { "Upload OK" }, Ui.Meldungen);
-            Assert.Equal("Inhalt", File.ReadAllText(Path.Combine(ftp, "httpdocs", "PRG", "Kundenbereich", "faq", "Update", "bericht.txt")));
+            Assert.Equal("Zwei", File.ReadAllText(Path.Combine(ftp, "httpdocs", "PRG", "Kundenbereich", "faq", "Update", "zweite.txt")));
             detail.Close();
             form.Close();
         }

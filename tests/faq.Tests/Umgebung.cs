@@ -27,6 +27,8 @@ namespace faq.Tests
         public Umgebung()
         {
             Directory.CreateDirectory(Temp);
+            // The database is new, so its entries' attachment folders (file_path) start empty too.
+            if (Directory.Exists("Anhang")) Directory.Delete("Anhang", true);
             string dll = Directory.GetFiles(Path.Combine(Repo, "stubs", "sqlserver", "bin"), "sqlserver.dll", SearchOption.AllDirectories)
                 .OrderByDescending(File.GetLastWriteTime).First();
             sqlserver = Start("dotnet", "\"" + dll + "\" --port 14331 --db \"" + Path.Combine(Temp, "faq.db") + "\" --schema \"" + Path.Combine(Repo, "sql", "faq.sql") + "\"");
