@@ -132,7 +132,8 @@ namespace faq.Tests
             detail.Close();
             detail = Oeffnen(form, "Mit Datei");
             Assert.Equal("1", Ui.Get<Label>(detail, "l_anhang").Text);
-            File.WriteAllText(Ui.Datei = Path.Combine(Umgebung.Temp, "zweite.txt"), "Zwei");
+            Ui.Datei = Path.Combine(Umgebung.Temp, "zweite.txt");
+            File.WriteAllText(Ui.Datei, "Zwei");
             Ui.Call(detail, "b_FileUploadSelect_Click");
             Ui.Call(detail, "b_speichern_Click");
             Assert.Equal("2", Ui.Get<Label>(detail, "l_anhang").Text);
