@@ -468,6 +468,7 @@ namespace faq
             catch (Exception ex)
             {
                 string text9 = ex.ToString();
+                MessageBox.Show(ex.Message, "ToDo Error");
             }
         }
 
@@ -807,25 +808,31 @@ namespace faq
             GetTable(_ask_sql.ASK_SQL_Sqlrows1(), _ask_sql.ASK_SQL_Sqlcolums1(), _ask_sql.ASK_SQL_result());
             dG_user.DataSource = table;
             // The columns are hidden by position, so faq_chat_user needs at least 5 columns in
-            // this order.
-            dG_user.Columns[0].Visible = false;
-            dG_user.Columns[2].Visible = false;
-            dG_user.Columns[3].Visible = false;
-            dG_user.Columns[4].Visible = false;
+            // this order. A failed query leaves the grid without columns, and nothing is hidden.
+            if (dG_user.Columns.Count > 4)
+            {
+                dG_user.Columns[0].Visible = false;
+                dG_user.Columns[2].Visible = false;
+                dG_user.Columns[3].Visible = false;
+                dG_user.Columns[4].Visible = false;
+            }
             //--------------------------- folgende Datagridview (chats) Nun jeweils wer was an wen usw. 
             string abfrage4 = "SELECT Top 100 * FROM [faq_chat] WHERE [from_User] = '" + sql_text(user_name) + "' OR [to_User] = '" + sql_text(user_name) + "' OR [to_User] ='alle' ORDER BY id DESC";
             _ask_sql = new _ASK_SQL("0", abfrage4);
             GetTable(_ask_sql.ASK_SQL_Sqlrows1(), _ask_sql.ASK_SQL_Sqlcolums1(), _ask_sql.ASK_SQL_result());
             dG_chat.DataSource = table;
-            dG_chat.Columns[0].Visible = false;
-            dG_chat.Columns[1].Visible = false;
-            dG_chat.Columns[2].Visible = false;
-            dG_chat.Columns[3].Width = 130;
-            dG_chat.Columns[4].Width = 70;
-            dG_chat.Columns[5].Width = 70;
             // Positional layout: faq_chat must have at least 9 columns for these indexes.
-            dG_chat.Columns[7].Visible = false;
-            dG_chat.Columns[8].Visible = false;
+            if (dG_chat.Columns.Count > 8)
+            {
+                dG_chat.Columns[0].Visible = false;
+                dG_chat.Columns[1].Visible = false;
+                dG_chat.Columns[2].Visible = false;
+                dG_chat.Columns[3].Width = 130;
+                dG_chat.Columns[4].Width = 70;
+                dG_chat.Columns[5].Width = 70;
+                dG_chat.Columns[7].Visible = false;
+                dG_chat.Columns[8].Visible = false;
+            }
         }
 
         private void b_chat_send_Click(object sender, EventArgs e)

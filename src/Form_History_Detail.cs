@@ -11,9 +11,9 @@ namespace faq
 {
     public partial class Form_History_Detail : Form
     {
-        public string ftpServerIP = "files.example";
-        public string ftpUserID = "FTP_USER";
-        public string ftpPassword = "FTP_PASSWORD";
+        public string ftpServerIP = new _setup().Setup_FTP_Server();
+        public string ftpUserID = new _setup().Setup_FTP_User();
+        public string ftpPassword = new _setup().Setup_FTP_Password();
         _SQL _sql;
         _ASK_SQL _ask_sql;
         _setup setup = new _setup();
@@ -208,14 +208,17 @@ namespace faq
                     contentLen = fs.Read(buff, 0, buffLength);
                 }
 
-                // Close the file stream and the Request Stream
+                // Close the Request Stream; the file stream is closed below, also after a failure
                 strm.Close();
-                fs.Close();
                 MessageBox.Show("Upload OK");
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Upload Error");
+            }
+            finally
+            {
+                fs.Close();
             }
         }
 
@@ -347,7 +350,7 @@ namespace faq
            
             
             // Any exception, for example Convert.ToInt32 on an update-date label that is not
-            // numeric, is swallowed. The form then stays open with nothing saved.
+            // numeric or a failed write, is shown. The form then stays open with nothing saved.
             if (modus == "update")
             {
                 try
@@ -384,7 +387,7 @@ namespace faq
                 _sql = new _SQL(id, Typ, Hersteller, Produkt, Version, Bereich, Problem, Loesung, Anhang, Verfasser, update_aktiv, Convert.ToInt32(Datum_Update), Convert.ToInt32(yyyymmdd));
                 this.Close();
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message, "Speichern Error"); }
             }
             // Checked separately instead of with else. Since the update branch never changes
             // modus, at most one branch runs.
@@ -423,7 +426,7 @@ namespace faq
                     _sql = new _SQL("new", Typ, Hersteller, Produkt, Version, Bereich, Problem, Loesung, Anhang, Verfasser, update_aktiv, Convert.ToInt32(Datum_Update), Convert.ToInt32(yyyymmdd),Eintrag);
                     this.Close();
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message, "Speichern Error"); }
             }
         }
 
@@ -475,10 +478,9 @@ namespace faq
                     if (cB_update_aktiv.Checked == true) { update_aktiv = 1; } else { update_aktiv = 0; }
                     l_datum_update.Text = yyyymmdd.ToString();
                     _sql = new _SQL(id, Typ, Hersteller, Produkt, Version, Bereich, Problem, Loesung, Anhang, Verfasser, update_aktiv, Convert.ToInt32(Datum_Update), Convert.ToInt32(yyyymmdd));
+                    l_Eintrag.Text = System.Environment.UserName;
                 }
-                catch { }
-                // Runs even if the save above failed, because it is outside the try.
-                l_Eintrag.Text = System.Environment.UserName;
+                catch (Exception ex) { MessageBox.Show(ex.Message, "Speichern Error"); }
             }
             if (modus == "neu")
             {
@@ -535,7 +537,7 @@ namespace faq
                     catch (Exception ex) { string Error = ex.ToString(); }
                     
                 }
-                catch { }
+                catch (Exception ex) { MessageBox.Show(ex.Message, "Speichern Error"); }
             }
         }
     }

@@ -4,8 +4,9 @@ using System.Data.SqlClient;
 namespace faq
 {
     /// <summary>
-    /// Writes to the database. Each constructor writes one thing, with its values as parameters;
-    /// like _heim, a failure never reaches the caller.
+    /// Writes to the database. Each constructor writes one thing, with its values as parameters.
+    /// A failed FAQ or to-do write reaches the caller, whose catch shows it; the chat's writes,
+    /// called from the timer and the send handlers without a catch, drop a failure.
     /// </summary>
     class _SQL
     {
@@ -19,11 +20,15 @@ namespace faq
         {
             string SQLStatement = "UPDATE [faq_chat_user] SET [Datum] = @Datum, [Zeit] = @Zeit, [Computer] = @Computer WHERE [benutzer] = @benutzer";
             object[] werte = { "@benutzer", user_name, "@Datum", Datum(), "@Zeit", Zeit(), "@Computer", Environment.MachineName };
-            if (Ausfuehren(SQLStatement, false, werte) == 0)
+            try
             {
-                SQLStatement = "INSERT INTO [faq_chat_user]([benutzer],[Datum],[Zeit],[Computer]) VALUES(@benutzer,@Datum,@Zeit,@Computer)";
-                Ausfuehren(SQLStatement, false, werte);
+                if (Ausfuehren(SQLStatement, false, werte) == 0)
+                {
+                    SQLStatement = "INSERT INTO [faq_chat_user]([benutzer],[Datum],[Zeit],[Computer]) VALUES(@benutzer,@Datum,@Zeit,@Computer)";
+                    Ausfuehren(SQLStatement, false, werte);
+                }
             }
+            catch (Exception) { }
         }
 
         /// <summary>
@@ -34,8 +39,12 @@ namespace faq
             string SQLStatement =
                   "INSERT INTO [faq_chat]([Datum],[Zeit],[Zeitpunkt],[from_User],[to_User],[Nachricht],[Prio],[Art]) " +
                   "VALUES(@Datum,@Zeit,@Zeitpunkt,@from_User,@to_User,@Nachricht,@Prio,@Art)";
-            Ausfuehren(SQLStatement, false, "@Datum", Datum(), "@Zeit", Zeit(), "@Zeitpunkt", DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss"),
-                "@from_User", from_User, "@to_User", to_User, "@Nachricht", text, "@Prio", Prio, "@Art", Art);
+            try
+            {
+                Ausfuehren(SQLStatement, false, "@Datum", Datum(), "@Zeit", Zeit(), "@Zeitpunkt", DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss"),
+                    "@from_User", from_User, "@to_User", to_User, "@Nachricht", text, "@Prio", Prio, "@Art", Art);
+            }
+            catch (Exception) { }
         }
 
         /// <summary>
@@ -85,7 +94,8 @@ namespace faq
 
         /// <summary>
         /// Runs one statement with its parameters given as name, value, name, value, ... It
-        /// returns the first value of the result when scalar is set, else the rows changed.
+        /// returns the first value of the result when scalar is set, else the rows changed. A
+        /// failure is passed on after the connection is closed.
         /// </summary>
         int Ausfuehren(string SQLStatement, bool scalar, params object[] werte)
         {
@@ -108,12 +118,11 @@ namespace faq
                     ergebnis = cmd.ExecuteNonQuery();
                 cmd.Dispose();
             }
-            catch (Exception ex)
+            finally
             {
-                string Error = ex.ToString();
+                cn.Close();
+                cn.Dispose();
             }
-            cn.Close();
-            cn.Dispose();
             return ergebnis;
         }
     }

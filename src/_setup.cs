@@ -12,6 +12,9 @@ namespace faq
         public string Setup_SQL_Database() { return ConfigurationManager.AppSettings["SQL_Database"]; }
         public string Setup_file_path() { return ConfigurationManager.AppSettings["file_path"]; }
         public string Setup_Update_Server() { return ConfigurationManager.AppSettings["Update_Server"]; }
+        public string Setup_FTP_Server() { return ConfigurationManager.AppSettings["FTP_Server"]; }
+        public string Setup_FTP_User() { return ConfigurationManager.AppSettings["FTP_User"]; }
+        public string Setup_FTP_Password() { return ConfigurationManager.AppSettings["FTP_Password"]; }
 
         /// <summary>
         /// Connection string of the SQL login, built as _heim builds its own.

@@ -110,6 +110,25 @@ namespace faq.Tests
 
             var row = Db.Query("SELECT Problem, Flag, Datum_Eintrag, [Datum_Lösung], Eintrag FROM faq WHERE id = @id", "@id", id).Single();
             Assert.Equal(new[] { "Flackert stark", "0", "20110101", Ui.Heute, "tester" }, row);
+
+            // A write the database refuses is shown by both save buttons; the form stays open as it was.
+            Ui.Get<Label>(detail, "l_Eintrag").Text = "tester";
+            Ui.Get<TextBox>(detail, "tb_problem").Text = "Flackert nie";
+            Ui.Meldungen.Clear();
+            Db.Run("ALTER TABLE faq RENAME TO faq_weg");
+            try
+            {
+                Ui.Call(detail, "b_speichern_Click");
+                Ui.Call(detail, "b_update_senden_Click");
+            }
+            finally
+            {
+                Db.Run("ALTER TABLE faq_weg RENAME TO faq");
+            }
+            Assert.Equal(2, Ui.Meldungen.Count);
+            Assert.Equal("tester", Ui.Get<Label>(detail, "l_Eintrag").Text);
+            Assert.False(detail.IsDisposed);
+            Assert.Equal("Flackert stark", Db.Query("SELECT Problem FROM faq WHERE id = @id", "@id", id).Single()[0]);
             detail.Close();
             form.Close();
         }
@@ -142,16 +161,13 @@ namespace faq.Tests
             Ui.Call(detail, "b_zeige_dateien_Click");
             Assert.Equal(ordner, Umgebung.WaitForFile(explorer));
 
-            // "Datei Upload" sends it to the FTP server, into the folder named by the link label.
+            // "Datei Upload" sends it to the FTP server of the settings, into the folder named by the link label.
             string ftp = Path.Combine(Umgebung.Temp, "ftp");
             Directory.CreateDirectory(Path.Combine(ftp, "httpdocs", "PRG", "Kundenbereich", "faq", "Update"));
             var server = Umgebung.Start("/usr/bin/python3", "-m pyftpdlib -i 127.0.0.1 -p 2121 -w -d \"" + ftp + "\" -u up -P geheim");
             try
             {
                 Umgebung.WaitForPort(2121);
-                detail.ftpServerIP = "127.0.0.1:2121";
-                detail.ftpUserID = "up";
-                detail.ftpPassword = "geheim";
                 Ui.Meldungen.Clear();
                 Ui.Call(detail, "b_FileUpload_Click");
             }
