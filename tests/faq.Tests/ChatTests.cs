@@ -48,17 +48,7 @@ namespace faq.Tests
             Assert.Single(Db.Query("SELECT id FROM faq_chat_user WHERE benutzer = @ich", "@ich", Ich));
 
             // A tick while the database fails empties the grids; the program goes on.
-            Db.Run("ALTER TABLE faq_chat_user RENAME TO faq_chat_user_weg");
-            Db.Run("ALTER TABLE faq_chat RENAME TO faq_chat_weg");
-            try
-            {
-                Ui.Call(form, "chat_ticker_Tick");
-            }
-            finally
-            {
-                Db.Run("ALTER TABLE faq_chat_user_weg RENAME TO faq_chat_user");
-                Db.Run("ALTER TABLE faq_chat_weg RENAME TO faq_chat");
-            }
+            Db.Ohne(() => Ui.Call(form, "chat_ticker_Tick"), "faq_chat_user", "faq_chat");
             Assert.Equal(0, Ui.Get<DataGridView>(form, "dG_chat").Rows.Count);
             form.Close();
         }

@@ -115,16 +115,11 @@ namespace faq.Tests
             Ui.Get<Label>(detail, "l_Eintrag").Text = "tester";
             Ui.Get<TextBox>(detail, "tb_problem").Text = "Flackert nie";
             Ui.Meldungen.Clear();
-            Db.Run("ALTER TABLE faq RENAME TO faq_weg");
-            try
+            Db.Ohne(() =>
             {
                 Ui.Call(detail, "b_speichern_Click");
                 Ui.Call(detail, "b_update_senden_Click");
-            }
-            finally
-            {
-                Db.Run("ALTER TABLE faq_weg RENAME TO faq");
-            }
+            }, "faq");
             Assert.Equal(2, Ui.Meldungen.Count);
             Assert.Equal("tester", Ui.Get<Label>(detail, "l_Eintrag").Text);
             Assert.False(detail.IsDisposed);

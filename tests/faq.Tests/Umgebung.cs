@@ -131,6 +131,22 @@ namespace faq.Tests
             return cmd;
         }
 
+        /// <summary>
+        /// Runs action while the tables are renamed away, so that the program's statements on them fail.
+        /// </summary>
+        public static void Ohne(Action action, params string[] tabellen)
+        {
+            foreach (string t in tabellen) Run("ALTER TABLE " + t + " RENAME TO " + t + "_weg");
+            try
+            {
+                action();
+            }
+            finally
+            {
+                foreach (string t in tabellen) Run("ALTER TABLE " + t + "_weg RENAME TO " + t);
+            }
+        }
+
         public static void Faq(string Typ, string Hersteller, string Problem, string Dateien = "faq")
         {
             Run("INSERT INTO faq(Typ,Hersteller,Produkt,Version,Bereich,Problem,[Lösung],Dateien,Verfasser,Flag,Datum_Eintrag,[Datum_Lösung],Eintrag) " +
