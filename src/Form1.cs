@@ -96,7 +96,6 @@ namespace faq
                 //--------------------------- Box-Befüllungen etc
                 filterfillup();
                 this._Update = new _Update(PrgVersion, PrgID);
-                var Result = this._Update.Update_Status();
                 // Anything other than "13" is shown as "server not reachable".
                 if (this._Update.Update_Status() == "13")            //-------------- Update 13 = ok 50 = nicht erreichbar => kein Update
                 {
